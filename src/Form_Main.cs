@@ -87,9 +87,9 @@ namespace de_rentarix_time4breax
                 RT_Start = DateTime.Now;
                 RecMode = Mode_Work;
             }
-            // The running work interval always starts at launch; time while the program was closed
-            // is not counted.
-            WT_Start = DateTime.Now;
+            // The running work or pause interval always starts at launch; time while the program
+            // was closed is not counted.
+            WT_Start = PT_Start = DateTime.Now;
             Properties.Settings.Default._RT_Start = RT_Start;
             HideButtons();
 

@@ -50,17 +50,21 @@ namespace de_rentarix_time4breax
         public static void Run(string[] args, params Action[] steps)
         {
             Exception error = null;
-            int next = 0;
+            Form_Main main = null;
+            int next = 0, started = 0;
             notBefore = DateTime.MinValue;
+            Control invoker = new Control();
+            invoker.CreateControl();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
+                main = Main ?? main;
                 if (DateTime.Now < notBefore) return;
                 if (next == steps.Length || error != null)
                 {
-                    // dialogs left open are closed first, then the main window goes
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Form_Main));
+                    // modal dialogs left open are closed first, then the main window goes
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                     if (dialog != null)
                     {
                         dialog.Close();
@@ -74,12 +78,21 @@ namespace de_rentarix_time4breax
                     }
                     return;
                 }
-                try { steps[next++](); }
-                catch (Exception exc) { error = error ?? exc; }
+                // posted, so that a step which opens a modal dialog leaves the timer ticking
+                if (next > started) return;
+                int step = next++;
+                invoker.BeginInvoke((Action)(() =>
+                {
+                    started++;
+                    try { steps[step](); }
+                    catch (Exception exc) { error = error ?? exc; }
+                }));
             };
             timer.Start();
             typeof(Form_Main).Assembly.EntryPoint.Invoke(null, new object[] { args });
             timer.Dispose();
+            invoker.Dispose();
+            if (main != null) main.Dispose();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -120,7 +133,7 @@ namespace de_rentarix_time4breax
         {
             Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
             Type msgType = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
-            xplatUI.GetMethod("PostMessage", new[] { typeof(IntPtr), msgType, typeof(IntPtr), typeof(IntPtr) })
+            xplatUI.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msgType, typeof(IntPtr), typeof(IntPtr) }, null)
                 .Invoke(null, new object[] { window.Handle, Enum.ToObject(msgType, msg), (IntPtr)wParam, IntPtr.Zero });
         }
 
