@@ -92,7 +92,14 @@ namespace de_rentarix_time4breax
             typeof(Form_Main).Assembly.EntryPoint.Invoke(null, new object[] { args });
             timer.Dispose();
             invoker.Dispose();
-            if (main != null) main.Dispose();
+            // a window closed by the step itself leaves its hotkeys to be released here
+            if (main != null)
+            {
+                main.unregisterHotKeys();
+                main.Dispose();
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
