@@ -468,7 +468,6 @@ namespace de_rentarix_time4breax
                 // ultimate action
                 if ((Properties.Settings.Default.Pause_DoUltimateAction) && SecondsWT >= (Properties.Settings.Default.Pause_DoUltimateActionAfterSecs+Properties.Settings.Default.Pause_MinFreqSecs) && (! isUPTAInitiated))
                 {
-                    isUPTAInitiated = true;
                     doUltimatePTAction(Properties.Settings.Default.Pause_DoUltimateActionMode);
                 }
             }

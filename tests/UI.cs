@@ -18,7 +18,9 @@ namespace de_rentarix_time4breax
     /// </summary>
     static class UI
     {
-        static DateTime notBefore;
+        static DateTime notBefore, deadline;
+
+        class NotYet : Exception { }
 
         static UI()
         {
@@ -53,6 +55,7 @@ namespace de_rentarix_time4breax
             Form_Main main = null;
             int next = 0, started = 0;
             notBefore = DateTime.MinValue;
+            deadline = DateTime.Now.AddSeconds(10);
             Control invoker = new Control();
             invoker.CreateControl();
             Timer timer = new Timer();
@@ -85,7 +88,14 @@ namespace de_rentarix_time4breax
                 {
                     started++;
                     try { steps[step](); }
+                    catch (NotYet)
+                    {
+                        // Until: the same step again on the next tick, for ten seconds at most
+                        if (DateTime.Now < deadline) next = step;
+                        else error = error ?? new TimeoutException("step " + step + " waited in vain");
+                    }
                     catch (Exception exc) { error = error ?? exc; }
+                    if (next > step) deadline = DateTime.Now.AddSeconds(10);
                 }));
             };
             timer.Start();
@@ -111,6 +121,12 @@ namespace de_rentarix_time4breax
         public static Action Wait(int ms)
         {
             return () => notBefore = DateTime.Now.AddMilliseconds(ms);
+        }
+
+        // holds the steps until the condition is met
+        public static Action Until(Func<bool> condition)
+        {
+            return () => { if (!condition()) throw new NotYet(); };
         }
 
         public static T Field<T>(object o, string name)
