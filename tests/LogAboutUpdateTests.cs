@@ -41,7 +41,7 @@ namespace de_rentarix_time4breax
         {
             string version = Path.GetTempFileName();
             File.WriteAllText(version, "99.0\n");
-            UI.Settings.UpdateCheckUrl = version;
+            UI.Settings["UpdateCheckUrl"] = version;
             UI.Settings.Security_CheckForUpdates = true;
             string current = typeof(Form_Main).Assembly.GetName().Version.ToString();
             UI.Run(() => Assert.Equal("Version 99.0 is available; version " + current + " is installed.", UI.Field<Label>(UI.Open<Form_CheckForUpdates>(), "label_Message").Text));

@@ -54,7 +54,8 @@ namespace de_rentarix_time4breax.Properties
         [UserScopedSetting, DefaultSettingValue("")] public string Security_PasswordSHA1 { get { return (string)this["Security_PasswordSHA1"]; } set { this["Security_PasswordSHA1"] = value; } }
         [UserScopedSetting, DefaultSettingValue("Lock workstation [LOCK]")] public string Work_doUltimateActionMode { get { return (string)this["Work_doUltimateActionMode"]; } set { this["Work_doUltimateActionMode"] = value; } }
         [UserScopedSetting, DefaultSettingValue("Lock workstation [LOCK]")] public string Pause_DoUltimateActionMode { get { return (string)this["Pause_DoUltimateActionMode"]; } set { this["Pause_DoUltimateActionMode"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("http://localhost:8000/version.txt")] public string UpdateCheckUrl { get { return (string)this["UpdateCheckUrl"]; } set { this["UpdateCheckUrl"] = value; } }
+        // the update server's version file, the same for all users
+        [ApplicationScopedSetting, DefaultSettingValue("http://localhost:8000/version.txt")] public string UpdateCheckUrl { get { return (string)this["UpdateCheckUrl"]; } }
         [UserScopedSetting, DefaultSettingValue("2000-01-01")] public DateTime _RT_Start { get { return (DateTime)this["_RT_Start"]; } set { this["_RT_Start"] = value; } }
         [UserScopedSetting, DefaultSettingValue("00:00:00")] public TimeSpan _RT_Cum { get { return (TimeSpan)this["_RT_Cum"]; } set { this["_RT_Cum"] = value; } }
         [UserScopedSetting, DefaultSettingValue("00:00:00")] public TimeSpan _RT_Tot { get { return (TimeSpan)this["_RT_Tot"]; } set { this["_RT_Tot"] = value; } }
