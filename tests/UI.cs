@@ -108,6 +108,7 @@ namespace de_rentarix_time4breax
                 main.unregisterHotKeys();
                 main.Dispose();
             }
+            // tray icons left to the finalizer would crash the test host after Mono's X11 driver shuts down
             GC.Collect();
             GC.WaitForPendingFinalizers();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
