@@ -151,18 +151,16 @@ namespace de_rentarix_time4breax
                 DefaultHotKeyToRegister.Dispose();
                 DefaultHotKeyToRegister = null;
             }
-            if (Properties.Settings.Default.useCustomizedHotKeys)
+            // custom hotkeys are released even when the setting was turned off since they were registered
+            if (UserHotKeyToRegisterPause != null)
             {
-                if (UserHotKeyToRegisterPause != null)
-                {
-                    UserHotKeyToRegisterPause.Dispose();
-                    UserHotKeyToRegisterPause = null;
-                }
-                if (UserHotKeyToRegisterWork != null)
-                {
-                    UserHotKeyToRegisterWork.Dispose();
-                    UserHotKeyToRegisterWork = null;
-                }
+                UserHotKeyToRegisterPause.Dispose();
+                UserHotKeyToRegisterPause = null;
+            }
+            if (UserHotKeyToRegisterWork != null)
+            {
+                UserHotKeyToRegisterWork.Dispose();
+                UserHotKeyToRegisterWork = null;
             }
         }
 
@@ -615,12 +613,15 @@ namespace de_rentarix_time4breax
                 }
 
                 // check if required pause length has been exceeded => reset working counters
+                // and let the next work block have its own ultimate actions
                 if (PT_Kum.TotalSeconds >= Properties.Settings.Default.Pause_MinLenSecs)
                 {
                     WT_Tot += WT_Act;
                     PT_Tot += PT_Act;
                     WT_Kum = new TimeSpan(0);
                     PT_Kum = new TimeSpan(0);
+                    isUWTAInitiated = false;
+                    isUPTAInitiated = false;
                 }
                 isRefreshing = false;
             }

@@ -80,6 +80,7 @@ namespace de_rentarix_time4breax
             UI.Settings.Work_doUltimateAction = true;
             UI.Settings.Work_doUltimateActionAfterSecs = 1;
             UI.Settings.Work_doUltimateActionMode = mode;
+            UI.Settings.Pause_MinLenSecs = 1;
             UI.Settings.FinalCountdownSecs = 1;
             UI.Run(
                 UI.Until(() => UI.Open<Form_CountDown>() != null),
@@ -89,7 +90,13 @@ namespace de_rentarix_time4breax
                 {
                     Assert.EndsWith(" " + countdown.Split(' ')[0], UI.Log().Trim());
                     Assert.True(UI.Settings._WT_Cum.TotalSeconds >= 1);
-                });
+                    UI.Field<Button>(UI.Main, "button_StartPause").PerformClick();
+                },
+                UI.Wait(1300),
+                // after a long enough pause the next work block has its own ultimate action
+                () => UI.Field<Button>(UI.Main, "button_StartPause").PerformClick(),
+                UI.Until(() => UI.Open<Form_CountDown>() != null),
+                UI.Until(() => UI.Open<Form_CountDown>() == null));
         }
 
         [Fact]
@@ -100,12 +107,22 @@ namespace de_rentarix_time4breax
             UI.Settings.Pause_MinFreqSecs = 1;
             UI.Settings.Pause_DoUltimateAction = true;
             UI.Settings.Pause_DoUltimateActionAfterSecs = 1;
+            UI.Settings.Pause_MinLenSecs = 1;
             UI.Settings.FinalCountdownSecs = 1;
             UI.Run(
                 UI.Until(() => UI.Open<Form_CountDown>() != null),
                 () => Assert.StartsWith("lock in ", UI.Field<Label>(UI.Open<Form_CountDown>(), "label_CountDown").Text),
                 UI.Until(() => UI.Open<Form_CountDown>() == null),
-                () => Assert.EndsWith(" lock", UI.Log().Trim()));
+                () =>
+                {
+                    Assert.EndsWith(" lock", UI.Log().Trim());
+                    UI.Field<ToolStripMenuItem>(UI.Main, "pauseToolStripMenuItem").PerformClick();
+                },
+                UI.Wait(1300),
+                // a pause taken through the tray menu also gives the next work block its own action
+                () => UI.Field<ToolStripMenuItem>(UI.Main, "workToolStripMenuItem").PerformClick(),
+                UI.Until(() => UI.Open<Form_CountDown>() != null),
+                UI.Until(() => UI.Open<Form_CountDown>() == null));
         }
 
         [Fact]
