@@ -137,7 +137,7 @@ namespace de_rentarix_time4breax
             resources.ApplyResources(this.toolStripButton_ExitProgram, "toolStripButton_ExitProgram");
             this.toolStripButton_ExitProgram.Margin = new System.Windows.Forms.Padding(0, 1, 10, 2);
             this.toolStripButton_ExitProgram.Name = "toolStripButton_ExitProgram";
-            this.toolStripButton_ExitProgram.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripButton_ExitProgram.Click += new System.EventHandler(this.toolStripButton_ExitProgram_Click);
             // 
             // toolStripButton_Settings
             // 

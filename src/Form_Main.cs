@@ -894,7 +894,7 @@ namespace de_rentarix_time4breax
             openLogViewer();
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void toolStripButton_ExitProgram_Click(object sender, EventArgs e)
         {
             finnishProgram();
         }
