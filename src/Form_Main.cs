@@ -225,8 +225,7 @@ namespace de_rentarix_time4breax
             if (!m.Success)
                 return "";
 
-            System.Text.RegularExpressions.GroupCollection gc = m.Groups;
-            return gc[1].ToString();
+            return m.Groups[1].ToString();
         }
 
         public void doUltimatePTAction(string Mode)
