@@ -742,7 +742,7 @@ namespace de_rentarix_time4breax
         private void setTV(int TVNum)
         {
             // hide all labels
-            label_CurrentPauseTimeExpired.Visible = label_TotalPauseTimeExpired.Visible = label_TotalPauseTimeExpired.Visible = label_hCPT.Visible = label_hTPT.Visible = label_TotalTimeExpired.Visible = label_hTT.Visible = label_hTWT.Visible = label_TotalWorkTimeExpired.Visible = label_hCWT.Visible = label_CurrentWorkTimeExpired.Visible = false;
+            label_CurrentPauseTimeExpired.Visible = label_TotalPauseTimeExpired.Visible = label_hCPT.Visible = label_hTPT.Visible = label_TotalTimeExpired.Visible = label_hTT.Visible = label_hTWT.Visible = label_TotalWorkTimeExpired.Visible = label_hCWT.Visible = label_CurrentWorkTimeExpired.Visible = false;
 
             // show current view
             if (TVNum == 1)
