@@ -649,14 +649,14 @@ namespace de_rentarix_time4breax
             if (RecMode == Mode_Work)
             {
                 changeStatus(Mode_Pause);
-                setTV(2);
+                setTV(Mode_Pause);
                 button_StartPause.Text = rm.GetString("lbl_continue_work");
                 showStatusBallonText();
             }
             else
             {
                 changeStatus(Mode_Work);
-                setTV(1);
+                setTV(Mode_Work);
                 button_StartPause.Text = rm.GetString("lbl_start_pause");
                 showStatusBallonText();
             }
@@ -919,11 +919,11 @@ namespace de_rentarix_time4breax
             restoreMainWindowFromSystemTray();
             if (RecMode == Mode_Work)
             {
-                setTV(1);
+                setTV(Mode_Work);
             }
             else
             {
-                setTV(2);
+                setTV(Mode_Pause);
             }
         }
 
